@@ -1,0 +1,317 @@
+// Stand-in for the maker's Cobra framework: the base forms (Cobra.Base).
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Cobra.Custom;
+using Cobra.Util;
+
+namespace Cobra.Base
+{
+    public enum RecResults { FApply, FReload }
+
+    public class FormBase : Form
+    {
+        protected Panel MainPanel = new Panel();
+        protected Panel DataPanel = new Panel();
+        protected Panel FunctionPanel = new Panel();
+        protected Panel FunctionSeparatorPanel = new Panel();
+        protected FlowLayoutPanel ButtonsPanel = new FlowLayoutPanel();
+        protected ToolTip baseToolTip = new ToolTip();
+
+        public SqlConnection Connection { get; private set; }
+
+        public FormBase()
+        {
+            StartPosition = FormStartPosition.CenterParent;
+            MainPanel.Dock = DockStyle.Fill;
+            DataPanel.Dock = DockStyle.Fill;
+            FunctionPanel.Dock = DockStyle.Bottom;
+            FunctionPanel.Height = 39;
+            FunctionSeparatorPanel.Dock = DockStyle.Top;
+            FunctionSeparatorPanel.Height = 1;
+            FunctionSeparatorPanel.BackColor = Color.FromArgb(173, 168, 150);
+            ButtonsPanel.Dock = DockStyle.Right;
+            ButtonsPanel.FlowDirection = FlowDirection.RightToLeft;
+            ButtonsPanel.Padding = new Padding(3, 4, 3, 0);
+            // Docking runs from the last child to the first: separator on top, buttons at the right,
+            // function bar at the bottom, data panel filling the rest.
+            FunctionPanel.Controls.Add(ButtonsPanel);
+            FunctionPanel.Controls.Add(FunctionSeparatorPanel);
+            MainPanel.Controls.Add(DataPanel);
+            MainPanel.Controls.Add(FunctionPanel);
+            Controls.Add(MainPanel);
+        }
+
+        // Product mode: opens the host's connection and points every TableAdapter field at it.
+        public void SetConnection()
+        {
+            string connectionString = null;
+            foreach (ConnectionStringSettings s in ConfigurationManager.ConnectionStrings)
+            {
+                if (s.Name.EndsWith("CobraContoConnectionString"))
+                    connectionString = s.ConnectionString;
+            }
+            Connection = new SqlConnection(connectionString);
+            Connection.Open();
+            foreach (object o in FieldValues())
+            {
+                PropertyInfo p = o.GetType().GetProperty("Connection", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (p != null && p.CanWrite && p.PropertyType == typeof(SqlConnection))
+                    p.SetValue(o, Connection, null);
+            }
+        }
+
+        internal IEnumerable<object> FieldValues()
+        {
+            for (Type t = GetType(); t != typeof(FormBase); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object value = f.GetValue(this);
+                    if (value != null)
+                        yield return value;
+                }
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            try
+            {
+                SafeLoad();
+            }
+            catch (Exception ex)
+            {
+                CMessageBox.Warning(this, ex);
+            }
+        }
+
+        protected virtual void SafeLoad()
+        {
+        }
+
+        internal Button AddButton(string text, EventHandler click)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.Size = new Size(85, 25);
+            button.Click += click;
+            ButtonsPanel.Controls.Add(button);
+            ButtonsPanel.Width = ButtonsPanel.Controls.Count * 91 + 6;
+            return button;
+        }
+
+        internal void CloseWith(DialogResult result)
+        {
+            DialogResult = result;
+            if (!Modal)
+                Close();
+        }
+    }
+
+    public class ActionBase : FormBase
+    {
+        public ActionBase()
+        {
+            AddButton("Bezárás", delegate { Close(); });
+            AddButton("Végrehajtás", delegate
+            {
+                try
+                {
+                    OnPerformAction();
+                }
+                catch (Exception ex)
+                {
+                    CMessageBox.Warning(this, ex);
+                }
+            });
+        }
+
+        protected virtual void OnPerformAction()
+        {
+        }
+    }
+
+    public class BrowserBase : FormBase
+    {
+        protected Panel FilterPanel = new Panel();
+        protected Panel SelectPanel = new Panel();
+        protected Button OkBtn;
+        private Button settingsBtn;
+        private bool showSettingsBtn = true;
+
+        public BrowserBase()
+        {
+            FilterPanel.Dock = DockStyle.Bottom;
+            FilterPanel.Height = 57;
+            SelectPanel.Dock = DockStyle.Top;
+            SelectPanel.Height = 40;
+            Label hint = new Label();
+            hint.Dock = DockStyle.Fill;
+            hint.TextAlign = ContentAlignment.MiddleLeft;
+            hint.Text = "Válassza ki a kívánt sort (Enter, dupla kattintás vagy a Kiválaszt gomb).";
+            SelectPanel.Controls.Add(hint);
+            MainPanel.Controls.Add(FilterPanel);
+            MainPanel.Controls.SetChildIndex(FilterPanel, 1);
+            MainPanel.Controls.Add(SelectPanel);
+            MainPanel.Controls.SetChildIndex(SelectPanel, 1);
+            AddButton("Bezárás", delegate { Close(); });
+            OkBtn = AddButton("Kiválaszt", OkBtn_Click);
+            settingsBtn = AddButton("Oszlopok", SettingsBtn_Click);
+        }
+
+        public bool ShowSettingsBtn
+        {
+            get { return showSettingsBtn; }
+            set { showSettingsBtn = settingsBtn.Visible = value; }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // Opened by ShowDialog means opened for choosing.
+            OkBtn.Visible = SelectPanel.Visible = Modal;
+            base.OnLoad(e);
+        }
+
+        protected void OkBtn_Click(object sender, EventArgs e)
+        {
+            CloseWith(DialogResult.OK);
+        }
+
+        protected bool ConfirmRecDelete(string info)
+        {
+            return CMessageBox.Show(this, "Biztosan törli a kijelölt rekordot?\r\n\r\n" + info, "Törlés",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+        }
+
+        protected void ShowRecDeleteResult(RecResults result, string info)
+        {
+            if (result == RecResults.FReload)
+                CMessageBox.Success(this, "A rekord törölve:\r\n\r\n" + info);
+        }
+
+        // Lets the user show or hide the columns of the form's browser grids.
+        private void SettingsBtn_Click(object sender, EventArgs e)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (object o in FieldValues())
+            {
+                CBrowserGrid grid = o as CBrowserGrid;
+                if (grid == null)
+                    continue;
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    if (column is IdentityColumn)
+                        continue;
+                    DataGridViewColumn c = column;
+                    ToolStripMenuItem item = new ToolStripMenuItem(c.HeaderText);
+                    item.Checked = c.Visible;
+                    item.Click += delegate { c.Visible = !c.Visible; };
+                    menu.Items.Add(item);
+                }
+            }
+            menu.Show(settingsBtn, 0, settingsBtn.Height);
+        }
+    }
+
+    public class DialogBase : FormBase
+    {
+        private Label infoLabel = new Label();
+
+        public DialogBase()
+        {
+            ShowInfoLabel = true;
+            infoLabel.Dock = DockStyle.Top;
+            infoLabel.Height = 30;
+            infoLabel.Padding = new Padding(6, 0, 0, 0);
+            infoLabel.TextAlign = ContentAlignment.MiddleLeft;
+            infoLabel.Font = new Font(Font, FontStyle.Bold);
+            Controls.Add(infoLabel);
+            AddButton("Mégse", delegate { Close(); });
+            AddButton("OK", OkBtn_Click);
+        }
+
+        public bool IsNewRec { get; set; }
+
+        public bool ShowInfoLabel { get; set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            infoLabel.Visible = ShowInfoLabel;
+            infoLabel.Text = Text + (IsNewRec ? " - új adat" : " - módosítás");
+        }
+
+        private void OkBtn_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Values typed into bound edits reach their rows before the checks and the save.
+                ValidateChildren();
+                OnValidate();
+                foreach (object o in FieldValues())
+                {
+                    if (o is BindingSource)
+                        Developer.EndEditBinding((BindingSource)o);
+                }
+                AcceptChanges();
+                CloseWith(DialogResult.OK);
+            }
+            catch (InvalidValueException ex)
+            {
+                CMessageBox.Warning(this, ex.Message);
+            }
+            catch (Exception ex)
+            {
+                CMessageBox.Warning(this, CMessageBox.MsgErrSave, ex);
+            }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK && !e.Cancel)
+            {
+                bool changed;
+                try
+                {
+                    changed = HasChanges();
+                }
+                catch
+                {
+                    changed = true;
+                }
+                if (changed)
+                {
+                    if (CMessageBox.Show(this, "Elveti a módosításokat?", Text, MessageBoxButtons.YesNo,
+                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        RejectChanges();
+                    else
+                        e.Cancel = true;
+                }
+            }
+            base.OnFormClosing(e);
+        }
+
+        protected virtual void OnValidate()
+        {
+        }
+
+        protected virtual void AcceptChanges()
+        {
+        }
+
+        protected virtual void RejectChanges()
+        {
+        }
+
+        protected virtual bool HasChanges()
+        {
+            return false;
+        }
+    }
+}
