@@ -174,6 +174,7 @@ namespace SmsSender
                         System.IO.Stream responseStream = httpResponse.GetResponseStream();
                         System.IO.StreamReader readStream = new System.IO.StreamReader(responseStream, enc, true);
                         string line = readStream.ReadToEnd();
+                        httpResponse.Close();
                         // The gateway reply is read by position: characters 7 and 8 must be "OK"
                         // for success, and on failure a three-character error code is taken from
                         // position 16. A reply too short for these offsets throws, and the catch

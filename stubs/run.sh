@@ -39,5 +39,5 @@ grep -q "127.0.0.1,$SQL_PORT" "$EXE_DIR/SmsSender.exe.config" ||
 </SettingsDialogParamDataSet>
 XML
 cd "$EXE_DIR"
-run() { MONO_IOMAP=all LD_PRELOAD="$RUN/ptyshim.so" http_proxy="http://127.0.0.1:$GW_PORT" mono SmsSender.exe; }
-if [ -n "${DISPLAY:-}" ]; then run; else export -f run; export RUN GW_PORT; xvfb-run -a bash -c run; fi
+ENV=(env MONO_IOMAP=all LD_PRELOAD="$RUN/ptyshim.so" http_proxy="http://127.0.0.1:$GW_PORT" mono SmsSender.exe)
+if [ -n "${DISPLAY:-}" ]; then "${ENV[@]}"; else xvfb-run -a "${ENV[@]}"; fi

@@ -1,7 +1,9 @@
 // Stand-in for the maker's Cobra framework: the base forms (Cobra.Base).
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Reflection;
@@ -80,6 +82,42 @@ namespace Cobra.Base
 
         protected override void OnLoad(EventArgs e)
         {
+            // Mono drops the relation (DataMember) of a BindingSource that the designer binds to another
+            // BindingSource before that one has its own source: the parent table's relation is given back,
+            // and the grids on it bind again once it lists rows of the child table. Mono also misses the
+            // parent's first current row, so the parent's list is announced again after the load.
+            List<BindingSource> parents = new List<BindingSource>();
+            foreach (object o in FieldValues())
+            {
+                BindingSource child = o as BindingSource;
+                BindingSource parent = child == null ? null : child.DataSource as BindingSource;
+                DataSet dataSet = parent == null ? null : parent.DataSource as DataSet;
+                if (dataSet == null || child.DataMember != "" || dataSet.Tables[parent.DataMember].ChildRelations.Count != 1)
+                    continue;
+                child.DataMember = dataSet.Tables[parent.DataMember].ChildRelations[0].RelationName;
+                parents.Add(parent);
+                ListChangedEventHandler rebind = null;
+                rebind = delegate
+                {
+                    if (!(child.List is ITypedList))
+                        return;
+                    child.ListChanged -= rebind;
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        foreach (object g in FieldValues())
+                        {
+                            DataGridView grid = g as DataGridView;
+                            if (grid != null && grid.DataSource == child)
+                            {
+                                grid.DataSource = null;
+                                grid.DataSource = child;
+                            }
+                        }
+                    });
+                };
+                child.ListChanged += rebind;
+                rebind(null, null);
+            }
             base.OnLoad(e);
             try
             {
@@ -89,6 +127,8 @@ namespace Cobra.Base
             {
                 CMessageBox.Warning(this, ex);
             }
+            foreach (BindingSource parent in parents)
+                parent.CurrencyManager.Refresh();
         }
 
         protected virtual void SafeLoad()

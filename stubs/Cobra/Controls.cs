@@ -106,6 +106,22 @@ namespace Cobra.Custom
 
     public class CComboBox : ComboBox
     {
+        // Mono's ComboBox misses a BindingSource that finishes its initialization after the
+        // combo was bound: the binding is made again, with nothing chosen, once the combo is shown.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (DataManager == null && DataSource != null)
+            {
+                object source = DataSource;
+                string display = DisplayMember, value = ValueMember;
+                DataSource = null;
+                DataSource = source;
+                DisplayMember = display;
+                ValueMember = value;
+                SelectedIndex = -1;
+            }
+        }
     }
 
     public class FComboBox : ComboBox
@@ -234,7 +250,16 @@ namespace Cobra.Custom
             return string.Join(", ", texts.ToArray());
         }
 
-        internal void DoRefresh() { Raise(RecRefreshCommand); }
+        // Mono tells no list bound to the current row when an empty list gets rows: the refreshed
+        // list is announced once more.
+        internal void DoRefresh()
+        {
+            Raise(RecRefreshCommand);
+            BindingSource source = DataSource as BindingSource;
+            if (source != null)
+                source.CurrencyManager.Refresh();
+        }
+
         internal void DoInsert() { Raise(RecInsertCommand); }
         internal void DoInsertMulti() { Raise(RecInsertMultiCommand); }
         internal void DoOpen() { Raise(RecOpenCommand); }

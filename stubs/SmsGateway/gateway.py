@@ -2,15 +2,13 @@
 # Usage: gateway.py PORT KEY LOGFILE   (each accepted SMS is appended to LOGFILE as "number<TAB>message<TAB>senderid")
 import re
 import sys
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qs, urlsplit
 
 port, key, log = int(sys.argv[1]), sys.argv[2], sys.argv[3]
 
 
 class Handler(BaseHTTPRequestHandler):
-    protocol_version = 'HTTP/1.1'
-
     def do_GET(self):
         url = urlsplit(self.path)
         q = {k: v[0] for k, v in parse_qs(url.query).items()}
@@ -33,6 +31,6 @@ class Handler(BaseHTTPRequestHandler):
         self.wfile.write(body)
 
 
-server = ThreadingHTTPServer(('127.0.0.1', port), Handler)
+server = HTTPServer(('127.0.0.1', port), Handler)
 print('listening', flush=True)
 server.serve_forever()
