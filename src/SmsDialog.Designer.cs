@@ -160,7 +160,6 @@ namespace SmsSender
             this.ConnectBtn.Text = "Modem kapcsolat ellenőrzés";
             this.ConnectBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ConnectBtn.UseVisualStyleBackColor = true;
-            this.ConnectBtn.Visible = false;
             this.ConnectBtn.Click += new System.EventHandler(this.ConnectBtn_Click);
             // 
             // MobilLabel
