@@ -182,8 +182,6 @@ namespace Cobra.Base
         protected Panel FilterPanel = new Panel();
         protected Panel SelectPanel = new Panel();
         protected Button OkBtn;
-        private Button settingsBtn;
-        private bool showSettingsBtn = true;
 
         public BrowserBase()
         {
@@ -202,14 +200,9 @@ namespace Cobra.Base
             MainPanel.Controls.SetChildIndex(SelectPanel, 1);
             AddButton("Bezárás", delegate { Close(); });
             OkBtn = AddButton("Kiválaszt", OkBtn_Click);
-            settingsBtn = AddButton("Oszlopok", SettingsBtn_Click);
         }
 
-        public bool ShowSettingsBtn
-        {
-            get { return showSettingsBtn; }
-            set { showSettingsBtn = settingsBtn.Visible = value; }
-        }
+        public bool ShowSettingsBtn { get; set; }
 
         protected override void OnLoad(EventArgs e)
         {
@@ -233,29 +226,6 @@ namespace Cobra.Base
         {
             if (result == RecResults.FReload)
                 CMessageBox.Success(this, "A rekord törölve:\r\n\r\n" + info);
-        }
-
-        // Lets the user show or hide the columns of the form's browser grids.
-        private void SettingsBtn_Click(object sender, EventArgs e)
-        {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            foreach (object o in FieldValues())
-            {
-                CBrowserGrid grid = o as CBrowserGrid;
-                if (grid == null)
-                    continue;
-                foreach (DataGridViewColumn column in grid.Columns)
-                {
-                    if (column is IdentityColumn)
-                        continue;
-                    DataGridViewColumn c = column;
-                    ToolStripMenuItem item = new ToolStripMenuItem(c.HeaderText);
-                    item.Checked = c.Visible;
-                    item.Click += delegate { c.Visible = !c.Visible; };
-                    menu.Items.Add(item);
-                }
-            }
-            menu.Show(settingsBtn, 0, settingsBtn.Height);
         }
     }
 
