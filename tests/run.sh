@@ -4,4 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 mkdir -p tests/bin
 gcc -shared -fPIC -o tests/bin/ptyshim.so stubs/GsmModem/ptyshim.c -ldl
-MONO_IOMAP=all LD_PRELOAD="$PWD/tests/bin/ptyshim.so" xvfb-run -a dotnet test tests/SmsSender.Tests.csproj "$@"
+status=0
+MONO_IOMAP=all LD_PRELOAD="$PWD/tests/bin/ptyshim.so" xvfb-run -a dotnet test tests/SmsSender.Tests.csproj "$@" || status=$?
+# The stand-ins that the tests started (their paths name the tests' run folder).
+pkill -f smssender-tests- || true
+exit $status
