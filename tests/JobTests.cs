@@ -42,6 +42,10 @@ namespace SmsSender.Tests
                 Env.AddContact("Kovács", null, null);
                 PhoneBookBrowser browser = Ui.Show(new PhoneBookBrowser(0));
                 CBrowserGrid grid = Ui.Field<CBrowserGrid>(browser, "Browser");
+                CComboBox category = Ui.Field<CComboBox>(browser, "CategoryCombo");
+                DataGridViewColumn categoryColumn = Ui.Field<DataGridViewColumn>(browser, "smsContactCategoryNameColumn");
+                Assert.Equal("", category.Text);
+                Assert.True(categoryColumn.Visible);
                 Ui.Click(browser, "Frissítés");
                 Assert.Equal(4, grid.RowCount);
 
@@ -61,10 +65,15 @@ namespace SmsSender.Tests
                 Assert.Equal(1, grid.RowCount);
 
                 Ui.Field<TextEdit>(browser, "NameTextEdit").Text = "";
-                Ui.Field<CComboBox>(browser, "CategoryCombo").SelectedValue = friends;
+                category.SelectedValue = friends;
                 Ui.Click(browser, "Frissítés");
                 Assert.Equal(2, grid.RowCount);
-                Assert.False(Ui.Field<DataGridViewColumn>(browser, "smsContactCategoryNameColumn").Visible);
+                Assert.False(categoryColumn.Visible);
+
+                category.Text = "";
+                Ui.Click(browser, "Frissítés");
+                Assert.Equal(4, grid.RowCount);
+                Assert.True(categoryColumn.Visible);
             });
         }
 
@@ -125,11 +134,13 @@ namespace SmsSender.Tests
         }
 
         [Fact]
-        public void SmsCategoryFormMakesCategoryForNewContact()
+        public void SmsCategoryFormAddsCategoryAndContactKeepsItsOwn()
         {
             Ui.Run(delegate
             {
-                PhoneBookDialog dialog = Ui.Show(new PhoneBookDialog(0, 0));
+                int work = Env.Id("SmsSender", "INSERT INTO [SmsContactCategory] ([Name]) VALUES ('Munkahely'); SELECT SCOPE_IDENTITY()");
+                int id = Env.AddContact("Tóth", null, work);
+                PhoneBookDialog dialog = Ui.Show(new PhoneBookDialog(id, 0));
                 Ui.When<SmsCategoryForm>(f =>
                 {
                     Ui.Click(f, "Új sor");
@@ -138,12 +149,13 @@ namespace SmsSender.Tests
                     Ui.Click(f, "OK");
                 });
                 Ui.Call(dialog, "CategoryLinkLabel_LinkClicked", null, null);
-                int family = Env.Id("SmsSender", "SELECT [Id] FROM [SmsContactCategory] WHERE [Name] = 'Család'");
+                CComboBox combo = Ui.Field<CComboBox>(dialog, "CategoryCombo");
+                Assert.Equal("Munkahely", combo.Text);
+                Assert.Equal(2, combo.Items.Count);
 
-                Ui.Field<CComboBox>(dialog, "CategoryCombo").SelectedValue = family;
-                Ui.Field<TextEdit>(dialog, "ForNameEdit").Text = "Tóth";
                 Ui.Click(dialog, "OK");
-                Assert.Equal(family, Env.Sql("SmsSender", "SELECT [SmsContactCategoryId] FROM [SmsPhoneBook] WHERE [ForName] = 'Tóth'").Rows[0][0]);
+                Assert.Equal(work, Env.Sql("SmsSender", "SELECT [SmsContactCategoryId] FROM [SmsPhoneBook] WHERE [Id] = @p0", id).Rows[0][0]);
+                Assert.Equal(1, Env.Sql("SmsSender", "SELECT * FROM [SmsContactCategory] WHERE [Name] = 'Család'").Rows.Count);
             });
         }
 

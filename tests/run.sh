@@ -4,8 +4,10 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 mkdir -p tests/bin
 gcc -shared -fPIC -o tests/bin/ptyshim.so stubs/GsmModem/ptyshim.c -ldl
+# A run folder of this run's own: the stand-ins started here name it, and only they are ended.
+export SMSSENDER_TEST_RUN="$(mktemp -d /tmp/smssender-tests-XXXXXX)"
 status=0
 MONO_IOMAP=all LD_PRELOAD="$PWD/tests/bin/ptyshim.so" xvfb-run -a dotnet test tests/SmsSender.Tests.csproj "$@" || status=$?
-# The stand-ins that the tests started (their paths name the tests' run folder).
-pkill -f smssender-tests- || true
+pkill -f "$SMSSENDER_TEST_RUN" || true
+rm -rf "$SMSSENDER_TEST_RUN"
 exit $status

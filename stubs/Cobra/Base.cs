@@ -156,9 +156,9 @@ namespace Cobra.Base
 
     public class ActionBase : FormBase
     {
+        // The action's one button: the designers leave room for one, and the window's close box closes it.
         public ActionBase()
         {
-            AddButton("Bezárás", delegate { Close(); });
             AddButton("Végrehajtás", delegate
             {
                 try

@@ -1,5 +1,6 @@
 // Stand-in for the maker's Cobra framework: the custom controls (Cobra.Custom).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -106,8 +107,22 @@ namespace Cobra.Custom
 
     public class CComboBox : ComboBox
     {
+        private int raisedIndex = -1;
+        private bool choosingNone;
+
+        // While nothing is being chosen, the first item that Mono's list position brings back is refused.
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (!choosingNone)
+                    base.SelectedIndex = value;
+            }
+        }
+
         // Mono's ComboBox misses a BindingSource that finishes its initialization after the
-        // combo was bound: the binding is made again, with nothing chosen, once the combo is shown.
+        // combo was bound: the binding is made again once the combo is shown.
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -119,8 +134,53 @@ namespace Cobra.Custom
                 DataSource = source;
                 DisplayMember = display;
                 ValueMember = value;
-                SelectedIndex = -1;
+                ShowValue();
             }
+        }
+
+        // When its list changes, Mono's ComboBox chooses nothing silently and keeps the old text.
+        protected override void SetItemsCore(IList value)
+        {
+            base.SetItemsCore(value);
+            ShowValue();
+        }
+
+        // A cleared text chooses nothing (Mono drops the choice silently at the first key press).
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Text == "")
+                ChooseNone();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            raisedIndex = SelectedIndex;
+            base.OnSelectedIndexChanged(e);
+        }
+
+        // Shows the bound value, or nothing chosen when the combo is not bound or its value is empty.
+        private void ShowValue()
+        {
+            ChooseNone();
+            foreach (Binding binding in DataBindings)
+            {
+                if (binding.IsBinding)
+                    binding.ReadValue();
+            }
+        }
+
+        // No item, no text, and the change raised once.
+        private void ChooseNone()
+        {
+            if (choosingNone)
+                return;
+            choosingNone = true;
+            base.SelectedIndex = -1;
+            Text = "";
+            if (raisedIndex != -1)
+                OnSelectedIndexChanged(EventArgs.Empty);
+            choosingNone = false;
         }
     }
 
