@@ -177,9 +177,9 @@ namespace SmsSender
             if (partnerCategoryCombo.SelectedValue != null)
                 categoryId = (int)partnerCategoryCombo.SelectedValue;
 
-            // Partner contacts are loaded by the channel id given to the constructor; the selected
-            // partner category is read but not passed on. Rows are appended to the grid.
-            partnerChannelTableAdapter.Fill(groupSmsImportDataSet.PartnerChannel, mChannelId);
+            // Partner contacts are loaded by the channel id given to the constructor and the selected
+            // partner category (0: every partner). Rows are appended to the grid.
+            partnerChannelTableAdapter.Fill(groupSmsImportDataSet.PartnerChannel, mChannelId, categoryId);
             GroupSmsImportDataSet.SmsSendingRow row;
             foreach (GroupSmsImportDataSet.PartnerChannelRow prow in groupSmsImportDataSet.PartnerChannel.Rows)
             {
@@ -215,8 +215,10 @@ namespace SmsSender
             if (TextFilePathEditEdit.DataField.Value == null) return;
             try
             {
-                System.IO.StreamReader file = new System.IO.StreamReader(TextFilePathEditEdit.Text, System.Text.Encoding.GetEncoding(1250));
-                String str = file.ReadToEnd();
+                String str;
+                // The file is closed as soon as it is read, so a bad line leaves it unlocked.
+                using (System.IO.StreamReader file = new System.IO.StreamReader(TextFilePathEditEdit.Text, System.Text.Encoding.GetEncoding(1250)))
+                    str = file.ReadToEnd();
 
                 String splitter = "\t";
                 // Lines are split on the platform newline, so a file with bare LF line ends is
@@ -237,7 +239,6 @@ namespace SmsSender
                     row.Phone = cells[1];
                     groupSmsImportDataSet.SmsSending.AddSmsSendingRow(row);
                 }
-                file.Close();
             }
             catch (Exception ex)
             {

@@ -197,11 +197,15 @@ namespace SmsSender.GroupSmsImportDataSetTableAdapters
     {
         public PartnerChannelTableAdapter() : base(
             Command("SELECT p.[Name] AS [PartnerName], c.[Value] AS [ChannelValue] FROM [dbo].[PartnerChannel] c " +
-                "JOIN [dbo].[Partner] p ON p.[Id] = c.[PartnerId] WHERE c.[ChannelId] = @ChannelId", "ChannelId", SqlDbType.Int))
+                "JOIN [dbo].[Partner] p ON p.[Id] = c.[PartnerId] WHERE c.[ChannelId] = @ChannelId AND (@CategoryId = 0 OR p.[CategoryId] = @CategoryId)",
+                "ChannelId", SqlDbType.Int, "CategoryId", SqlDbType.Int))
         {
         }
 
-        public int Fill(GroupSmsImportDataSet.PartnerChannelDataTable dataTable, int channelId) { return FillTable(dataTable, channelId); }
+        public int Fill(GroupSmsImportDataSet.PartnerChannelDataTable dataTable, int channelId, int categoryId)
+        {
+            return FillTable(dataTable, channelId, categoryId);
+        }
     }
 
     public class SmsContactCategoryTableAdapter : TableAdapterBase

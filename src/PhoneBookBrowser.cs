@@ -138,6 +138,7 @@ namespace SmsSender
 
         private void Browser_RecDeleteCommand(object sender, EventArgs e)
         {
+            if (Browser.CurrentRow == null) return;
             string infoStr = Browser.GetCurrentRecInfo();
             // Read before the confirmation because the current row changes once the list is
             // reloaded.
@@ -231,12 +232,13 @@ namespace SmsSender
             if (Browser.CurrentRow != null)
             {
                 // Opens the detail dialog for the current row and every row below it, in grid
-                // order.
+                // order, until one is not accepted.
                 int i = Browser.CurrentRow.Index;
                 dialogResult = DialogResult.OK;
                 while ((dialogResult != DialogResult.Abort) && (i < Browser.RowCount))
                 {
-                    InvokeDetailDialog((int)(Browser.Rows[i].Cells[idColumn.Index].Value));
+                    if (!InvokeDetailDialog((int)(Browser.Rows[i].Cells[idColumn.Index].Value)))
+                        dialogResult = DialogResult.Abort;
                     i++;
                 }
             }

@@ -17,6 +17,11 @@ namespace SmsSender
             {
                 components.Dispose();
             }
+            // The connection opened on load is closed when the dialog is closed without a save.
+            if (disposing && (workConnection != null))
+            {
+                workConnection.Close();
+            }
             base.Dispose(disposing);
         }
 

@@ -65,10 +65,10 @@ namespace SmsSender
                 workConnection = connConf.GetConnectionString();
                 workConnection.Open();
                 smsContactCategoryTableAdapter.Connection = workConnection;
-                smsContactCategoryTableAdapter.Fill(phoneBookDialogDataSet.SmsContactCategory);
                 smsPhoneBookTableAdapter.Connection = workConnection;
                 smsPhoneBookValueTableAdapter.Connection = workConnection;
             }
+            smsContactCategoryTableAdapter.Fill(phoneBookDialogDataSet.SmsContactCategory);
             // An id below one means a new contact: an empty row is added so the bound editors have
             // something to edit.
             if (mId < 1)
@@ -119,8 +119,13 @@ namespace SmsSender
         {
             // Parent rows are written first and child rows in the order deleted, modified, added,
             // all on one transaction, so a new contact exists before its values are inserted and a
-            // failure in any step rolls back the whole save.
+            // failure in any step rolls back the whole save. A connection closed by an earlier save
+            // is opened again.
+            if (workConnection.State == ConnectionState.Closed)
+                workConnection.Open();
             SqlTransaction myTransaction = workConnection.BeginTransaction();
+            // Update accepts each row it writes; the copy brings the pending rows back after a rollback.
+            DataSet backup = phoneBookDialogDataSet.Copy();
             try
             {
                 smsPhoneBookTableAdapter.Transaction = myTransaction;
@@ -137,12 +142,14 @@ namespace SmsSender
             catch (Exception ex)
             {
                 myTransaction.Rollback();
+                phoneBookDialogDataSet.Clear();
+                phoneBookDialogDataSet.Merge(backup);
                 throw ex;
             }
             finally
             {
-                // The connection is closed whether the save succeeds or fails, so a second save
-                // from the same dialog needs the connection reopened first.
+                // The connection is closed whether the save succeeds or fails; a retry opens it
+                // again above.
                 workConnection.Close();
             }
         }

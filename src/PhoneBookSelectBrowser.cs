@@ -59,6 +59,20 @@ namespace SmsSender
             }
         }
 
+        // A kiválasztott telefonszám kontaktjának azonosítója, vagy 0, ha nincs kijelölt sor
+        public int ContactId
+        {
+            get
+            {
+                int lResult = 0;
+                if (ValueBrowser.CurrentRow != null)
+                {
+                    lResult = (int)ValueBrowser.CurrentRow.Cells[smsPhoneBookIdDataGridViewTextBoxColumn.Index].Value;
+                }
+                return lResult;
+            }
+        }
+
         public PhoneBookSelectBrowser(int pProductId)
         {
             InitializeComponent();

@@ -24,6 +24,9 @@ namespace SmsSender
 				{
 					components.Dispose();
 				}
+				// The modem port and the connection opened on show are released with the dialog.
+				port.Close();
+				smsTableAdapter.Connection.Close();
 			}
 			base.Dispose( disposing );
 		}

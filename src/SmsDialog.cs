@@ -155,8 +155,10 @@ namespace SmsSender
                 smsTableAdapter.Update(smsDialogDataSet.Sms);
 
                 CMessageBox.Success(this, "SMS küldésre sikeresen átadva");
-                // The sending date and contact name are kept for the next message.
+                // The sending date is kept for the next message; the number's contact goes with it.
                 SmsTextBox.Text = MobilNrTextBox.Text = string.Empty;
+                ContactNameLabel.Text = "-";
+                contactId = 0;
             }
         }
         
@@ -171,6 +173,7 @@ namespace SmsSender
             {
                 MobilNrTextBox.Value = phoneBookSelectBrowser.PhoneNumber;
                 ContactNameLabel.Text = phoneBookSelectBrowser.ContactName;
+                contactId = phoneBookSelectBrowser.ContactId;
             }
         }
     }

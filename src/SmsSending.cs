@@ -69,19 +69,20 @@ namespace SmsSender
         private void SendByModem()
         {
             mIsRun = true;
+            SqlConnection connection = null;
+            SmsByGsmModem smsByGsmModem = new SmsByGsmModem();
+            SerialPort port = new SerialPort();
             try
             {
                 ConnectionConfig connectionConfig = new ConnectionConfig();
                 connectionConfig.ServerName = this.ServerName;
                 connectionConfig.CatalogName = this.CatalogName;
-                SqlConnection connection = connectionConfig.GetConnectionString();
+                connection = connectionConfig.GetConnectionString();
                 connection.Open();
 
                 smsTableAdapter.Connection = connection;
                 smsTableAdapter.Fill(smsSendingDataSet.Sms);
 
-                SmsByGsmModem smsByGsmModem = new SmsByGsmModem();
-                SerialPort port = new SerialPort();
                 port = smsByGsmModem.OpenPort(settingsValue.ModemPort, 9600, 8, 300, 300);
 
                 foreach (SmsSendingDataSet.SmsRow sms in smsSendingDataSet.Sms.Rows)
@@ -115,12 +116,16 @@ namespace SmsSender
                 // Statuses are written in one batch after the loop, so rows are saved only if the
                 // loop completes.
                 smsTableAdapter.Update(smsSendingDataSet.Sms);
-
-                connection.Close();
-                smsByGsmModem.ClosePort(port);
             }
             catch (Exception exp)
             {
+                throw exp;
+            }
+            finally
+            {
+                // The connection and the port are closed whether the run ends or fails.
+                if (connection != null) connection.Close();
+                smsByGsmModem.ClosePort(port);
             }
         }
 
@@ -131,13 +136,13 @@ namespace SmsSender
             connectionConfig.ServerName = this.ServerName;
             connectionConfig.CatalogName = this.CatalogName;
             SqlConnection connection = connectionConfig.GetConnectionString();
-            connection.Open();
-
-            smsTableAdapter.Connection = connection;
-            smsTableAdapter.Fill(smsSendingDataSet.Sms);
-
             try
             {
+                connection.Open();
+
+                smsTableAdapter.Connection = connection;
+                smsTableAdapter.Fill(smsSendingDataSet.Sms);
+
                 foreach (SmsSendingDataSet.SmsRow sms in smsSendingDataSet.Sms.Rows)
                 {
                     // Only rows still in state 0 are sent here, so rows already marked 1 or -1 are
@@ -187,9 +192,9 @@ namespace SmsSender
                     }
                     catch (Exception exp)
                     {
+                        // The row is marked failed and the run goes on with the next row.
                         sms.TypeId = -1;
                         sms.ErrorLog = exp.Message;
-                        throw exp;
                     }
                     finally
                     {
@@ -205,6 +210,10 @@ namespace SmsSender
             catch (Exception exp)
             {
                 throw exp;
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 

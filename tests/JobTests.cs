@@ -130,6 +130,7 @@ namespace SmsSender.Tests
                 Assert.Equal(0, Env.Sql("SmsSender", "SELECT * FROM [SmsPhoneBook]").Rows.Count);
                 Assert.Empty(Values(id));
                 Assert.Equal(0, Ui.Field<CBrowserGrid>(browser, "Browser").RowCount);
+                Ui.Call(browser, "Browser_RecDeleteCommand", null, EventArgs.Empty);
             });
         }
 
@@ -165,7 +166,7 @@ namespace SmsSender.Tests
             Ui.Run(delegate
             {
                 Env.Settings(mode: 1);
-                Env.AddContact("Kiss", "Péter", null, "06301111111", "06302222222");
+                int kiss = Env.AddContact("Kiss", "Péter", null, "06301111111", "06302222222");
                 Env.AddContact("Nagy", "Anna", null, "06203333333");
                 SmsDialog dialog = Ui.Show(new SmsDialog(0));
                 Ui.When<PhoneBookSelectBrowser>(b =>
@@ -180,6 +181,10 @@ namespace SmsSender.Tests
                 Ui.Call(Ui.Field<TextEdit>(dialog, "MobilNrTextBox"), "OnEditLookup");
                 Assert.Equal("06302222222", Ui.Field<TextEdit>(dialog, "MobilNrTextBox").Text);
                 Assert.Equal("Kiss Péter", Ui.Field<Label>(dialog, "ContactNameLabel").Text);
+                Ui.Field<TextBox>(dialog, "SmsTextBox").Text = "Szia!";
+                Ui.Field<DateEdit>(dialog, "SendingDateEdit").Value = DateTime.Today;
+                Ui.Click(dialog, "Végrehajtás");
+                Assert.Equal(kiss + "|Kiss Péter", Env.Sql("SmsSender", "SELECT [ContactId], [ContactName] FROM [Sms]").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]).Single());
             });
         }
 
@@ -191,8 +196,11 @@ namespace SmsSender.Tests
                 int friends = Env.Id("SmsSender", "INSERT INTO [SmsContactCategory] ([Name]) VALUES ('Barátok'); SELECT SCOPE_IDENTITY()");
                 Env.AddContact("Kiss", "Péter", friends, "06301111111");
                 Env.AddContact("Nagy", "Anna", null, "06202222222");
-                int partner = Env.Id("CobraConto", "INSERT INTO [Partner] ([Name]) VALUES ('Fő Kft.'); SELECT SCOPE_IDENTITY()");
+                int customers = Env.Id("CobraConto", "INSERT INTO [Category] ([Name], [CategoryTypeId]) VALUES ('Vevők', 97); SELECT SCOPE_IDENTITY()");
+                int partner = Env.Id("CobraConto", "INSERT INTO [Partner] ([Name], [CategoryId]) VALUES ('Fő Kft.', @p0); SELECT SCOPE_IDENTITY()", customers);
                 Env.Sql("CobraConto", "INSERT INTO [PartnerChannel] ([PartnerId], [ChannelId], [Value]) VALUES (@p0, 7, '06709999999')", partner);
+                int other = Env.Id("CobraConto", "INSERT INTO [Partner] ([Name]) VALUES ('Más Bt.'); SELECT SCOPE_IDENTITY()");
+                Env.Sql("CobraConto", "INSERT INTO [PartnerChannel] ([PartnerId], [ChannelId], [Value]) VALUES (@p0, 7, '06708888888')", other);
                 int template = Env.Id("CobraConto", "INSERT INTO [LorlaliaSmsTemplate] ([ProductId], [Name], [Body]) VALUES (0, 'Köszöntő', 'Boldog új évet!'); SELECT SCOPE_IDENTITY()");
                 string file = Path.Combine(Env.RunDir, "címzettek.txt");
                 string nl = Environment.NewLine;
@@ -205,6 +213,7 @@ namespace SmsSender.Tests
                 pages.SelectedTab = Ui.Field<TabPage>(import, "addressBookPage");
                 Ui.Field<CComboBox>(import, "CategoryCombo").SelectedValue = friends;
                 Ui.Call(import, "RefrechPhonebookBtn_Click", null, EventArgs.Empty);
+                Ui.Field<CComboBox>(import, "partnerCategoryCombo").SelectedValue = customers;
                 Ui.Call(import, "RefreshPartnerChannelBtn_Click", null, EventArgs.Empty);
                 Ui.Field<CComboBox>(import, "smsTemplateCombo").SelectedValue = template;
                 Ui.Field<CheckBox>(import, "CloseCheckBox").Checked = true;
@@ -284,6 +293,7 @@ namespace SmsSender.Tests
                 Ui.WaitFor(() => (int)Env.Sms(id)["TypeId"] == 1, 10);
                 Assert.Equal(1, Env.Sms(id)["TypeId"]);
                 Assert.Contains(main.Controls.Cast<Control>(), c => c.Text.StartsWith("Utolsó futás vége"));
+                Ui.Click(main, "Küldés leállítása");
 
                 Ui.Click(main, "Sms küldés");
                 Ui.Click(main, "Telefonkönyv");

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -76,22 +77,25 @@ namespace SmsSender.Tests
                 Env.Reset();
                 Env.Settings(mode: 1);
                 int shortReply = Env.AddSms("06301234567", "Rövid válasz", DateTime.Today);
+                int next = Env.AddSms("06301234568", "Következő", DateTime.Today);
                 TcpListener gateway = new TcpListener(IPAddress.Loopback, 0);
                 gateway.Start();
                 new Thread(delegate ()
                 {
-                    using (TcpClient client = gateway.AcceptTcpClient())
-                    {
-                        new StreamReader(client.GetStream()).ReadLine();
-                        byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 3\r\n\r\nERR");
-                        client.GetStream().Write(reply, 0, reply.Length);
-                    }
+                    foreach (string answer in new[] { "ERR", "status=OK" })
+                        using (TcpClient client = gateway.AcceptTcpClient())
+                        {
+                            new StreamReader(client.GetStream()).ReadLine();
+                            byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + answer.Length + "\r\n\r\n" + answer);
+                            client.GetStream().Write(reply, 0, reply.Length);
+                        }
                 }).Start();
                 IWebProxy proxy = WebRequest.DefaultWebProxy;
                 WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)gateway.LocalEndpoint).Port);
-                try { Assert.ThrowsAny<Exception>(() => JobTests.Sending().Send()); }
+                try { JobTests.Sending().Send(); }
                 finally { WebRequest.DefaultWebProxy = proxy; gateway.Stop(); }
                 Assert.Equal(-1, Env.Sms(shortReply)["TypeId"]);
+                Assert.Equal(1, Env.Sms(next)["TypeId"]);
             });
         }
 
@@ -113,6 +117,9 @@ namespace SmsSender.Tests
                 JobTests.Sending().Send();
                 Assert.Equal(-1, Env.Sms(unanswered)["TypeId"]);
                 Assert.Equal("A modem nem válaszolt időben.", Env.Sms(unanswered)["ErrorLog"]);
+
+                Env.Settings(mode: 0, modemPort: Path.Combine(Env.RunDir, "ttyMissing"));
+                Assert.ThrowsAny<Exception>(() => JobTests.Sending().Send());
             });
         }
 
@@ -132,6 +139,47 @@ namespace SmsSender.Tests
                 Ui.Click(dialog, "Modem kapcsolat ellenőrzés");
                 Assert.Equal("Modem " + port + " porthoz csatlakoztatva", state.Text);
                 Assert.False(Ui.Field<Button>(dialog, "ConnectBtn").Enabled);
+                Assert.Contains(Link(port), OpenFiles());
+                dialog.Close();
+                Assert.DoesNotContain(Link(port), OpenFiles());
+            });
+        }
+
+        [Fact]
+        public void OpenMultiStopsWhenDialogIsCancelled()
+        {
+            Ui.Run(delegate
+            {
+                Env.AddContact("Kiss", "Péter", null);
+                Env.AddContact("Nagy", "Anna", null);
+                PhoneBookBrowser browser = Ui.Show(new PhoneBookBrowser(0));
+                Ui.Click(browser, "Frissítés");
+                int opened = 0;
+                Ui.When<PhoneBookDialog>(d => { opened++; Ui.Click(d, "Mégse"); });
+                Ui.When<PhoneBookDialog>(d => { opened++; Ui.Click(d, "Mégse"); });
+                Ui.Click(browser, "Módosítás (több)");
+                Assert.Equal(1, opened);
+            });
+        }
+
+        [Fact]
+        public void FailedContactSaveCanBeRetried()
+        {
+            Ui.Run(delegate
+            {
+                PhoneBookDialog dialog = Ui.Show(new PhoneBookDialog(0, 0));
+                Ui.Field<TextEdit>(dialog, "ForNameEdit").Text = "Szabó";
+                Ui.Click(dialog, "Új sor");
+                Ui.Click(dialog, "OK");
+                Assert.True(dialog.Visible);
+                Assert.Contains(CMessageBox.MsgErrSave, Ui.Boxes.Single());
+
+                CDataGrid grid = Ui.Field<CDataGrid>(dialog, "Grid");
+                grid.Rows[0].Cells[Ui.Field<DataGridViewColumn>(dialog, "valueColumn").Index].Value = "06301234567";
+                Ui.Click(dialog, "OK");
+                DataRow contact = Env.Sql("SmsSender", "SELECT * FROM [SmsPhoneBook]").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Szabó", contact["ForName"]);
+                Assert.Equal(new[] { "06301234567" }, JobTests.Values((int)contact["Id"]));
             });
         }
 
@@ -176,6 +224,21 @@ namespace SmsSender.Tests
             });
         }
     
+        [DllImport("libc", SetLastError = true)]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        // The file a link points at, as this process's open files are listed in /proc.
+        static string Link(string path)
+        {
+            byte[] buffer = new byte[256];
+            return Encoding.ASCII.GetString(buffer, 0, Math.Max(0, readlink(path, buffer, buffer.Length)));
+        }
+
+        static string[] OpenFiles()
+        {
+            return Directory.GetFiles("/proc/self/fd").Select(Link).ToArray();
+        }
+
         static void AddRecipient(GroupSmsImport import, string name, string phone)
         {
             GroupSmsImportDataSet.SmsSendingDataTable recipients = Ui.Field<GroupSmsImportDataSet>(import, "groupSmsImportDataSet").SmsSending;
