@@ -142,8 +142,10 @@ namespace SmsSender
             catch (Exception ex)
             {
                 myTransaction.Rollback();
-                phoneBookDialogDataSet.Clear();
-                phoneBookDialogDataSet.Merge(backup);
+                phoneBookDialogDataSet.SmsPhoneBookValue.Clear();
+                phoneBookDialogDataSet.SmsPhoneBook.Clear();
+                phoneBookDialogDataSet.Merge(backup.Tables["SmsPhoneBook"]);
+                phoneBookDialogDataSet.Merge(backup.Tables["SmsPhoneBookValue"]);
                 throw ex;
             }
             finally

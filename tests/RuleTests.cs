@@ -167,6 +167,7 @@ namespace SmsSender.Tests
         {
             Ui.Run(delegate
             {
+                Env.Sql("SmsSender", "INSERT INTO [SmsContactCategory] ([Name]) VALUES ('Munka')");
                 PhoneBookDialog dialog = Ui.Show(new PhoneBookDialog(0, 0));
                 Ui.Field<TextEdit>(dialog, "ForNameEdit").Text = "Szabó";
                 Ui.Click(dialog, "Új sor");
@@ -178,7 +179,7 @@ namespace SmsSender.Tests
                 grid.Rows[0].Cells[Ui.Field<DataGridViewColumn>(dialog, "valueColumn").Index].Value = "06301234567";
                 Ui.Click(dialog, "OK");
                 DataRow contact = Env.Sql("SmsSender", "SELECT * FROM [SmsPhoneBook]").Rows.Cast<DataRow>().Single();
-                Assert.Equal("Szabó", contact["ForName"]);
+                Assert.Equal("Szabó|", contact["ForName"] + "|" + contact["SmsContactCategoryId"]);
                 Assert.Equal(new[] { "06301234567" }, JobTests.Values((int)contact["Id"]));
             });
         }
