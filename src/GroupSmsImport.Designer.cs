@@ -43,7 +43,7 @@ namespace SmsSender
             this.MessageLabel = new System.Windows.Forms.Label();
             this.MessagePanel = new System.Windows.Forms.Panel();
             this.MessageTextBox = new System.Windows.Forms.TextBox();
-            this.RefrechPhonebookBtn = new System.Windows.Forms.Button();
+            this.RefreshPhonebookBtn = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
             this.CategoryCombo = new Cobra.Custom.CComboBox();
             this.smsContactCategoryBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -51,7 +51,7 @@ namespace SmsSender
             this.panel1 = new System.Windows.Forms.Panel();
             this.OpenDialogBtn = new System.Windows.Forms.Button();
             this.RefreshTextFileBtn = new System.Windows.Forms.Button();
-            this.TextFilePathEditEdit = new Cobra.Custom.TextEdit();
+            this.TextFilePathEdit = new Cobra.Custom.TextEdit();
             this.pathLabel = new Cobra.Custom.TextLabel();
             this.SepPanel1 = new System.Windows.Forms.Panel();
             this.Grid = new Cobra.Custom.CDataGrid();
@@ -72,8 +72,8 @@ namespace SmsSender
             this.PhonebookBrowserBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ClearGridBtn = new System.Windows.Forms.ToolStripButton();
-            this.phonbookBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.phonbookTableAdapter = new SmsSender.GroupSmsImportDataSetTableAdapters.PhonbookTableAdapter();
+            this.phoneBookBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.phoneBookTableAdapter = new SmsSender.GroupSmsImportDataSetTableAdapters.PhoneBookTableAdapter();
             this.smsContactCategoryTableAdapter = new SmsSender.GroupSmsImportDataSetTableAdapters.SmsContactCategoryTableAdapter();
             this.smsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.smsTableAdapter = new SmsSender.GroupSmsImportDataSetTableAdapters.SmsTableAdapter();
@@ -106,7 +106,7 @@ namespace SmsSender
             this.HelpPanel.SuspendLayout();
             this.HelpGroupBox.SuspendLayout();
             this.GridToolStrip.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.phonbookBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.phoneBookBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.smsBindingSource)).BeginInit();
             this.tabControl.SuspendLayout();
             this.importPage.SuspendLayout();
@@ -254,18 +254,18 @@ namespace SmsSender
             this.MessageTextBox.Size = new System.Drawing.Size(459, 69);
             this.MessageTextBox.TabIndex = 0;
             // 
-            // RefrechPhonebookBtn
+            // RefreshPhonebookBtn
             // 
-            this.RefrechPhonebookBtn.Image = global::SmsSender.Properties.Resources.data_load;
-            this.RefrechPhonebookBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.RefrechPhonebookBtn.Location = new System.Drawing.Point(368, 6);
-            this.RefrechPhonebookBtn.Name = "RefrechPhonebookBtn";
-            this.RefrechPhonebookBtn.Size = new System.Drawing.Size(75, 24);
-            this.RefrechPhonebookBtn.TabIndex = 88;
-            this.RefrechPhonebookBtn.Text = "Feltöltés";
-            this.RefrechPhonebookBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.RefrechPhonebookBtn.UseVisualStyleBackColor = true;
-            this.RefrechPhonebookBtn.Click += new System.EventHandler(this.RefrechPhonebookBtn_Click);
+            this.RefreshPhonebookBtn.Image = global::SmsSender.Properties.Resources.data_load;
+            this.RefreshPhonebookBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.RefreshPhonebookBtn.Location = new System.Drawing.Point(368, 6);
+            this.RefreshPhonebookBtn.Name = "RefreshPhonebookBtn";
+            this.RefreshPhonebookBtn.Size = new System.Drawing.Size(75, 24);
+            this.RefreshPhonebookBtn.TabIndex = 88;
+            this.RefreshPhonebookBtn.Text = "Feltöltés";
+            this.RefreshPhonebookBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.RefreshPhonebookBtn.UseVisualStyleBackColor = true;
+            this.RefreshPhonebookBtn.Click += new System.EventHandler(this.RefreshPhonebookBtn_Click);
             // 
             // panel2
             // 
@@ -331,14 +331,14 @@ namespace SmsSender
             this.RefreshTextFileBtn.UseVisualStyleBackColor = true;
             this.RefreshTextFileBtn.Click += new System.EventHandler(this.RefreshTextFileBtn_Click);
             // 
-            // TextFilePathEditEdit
+            // TextFilePathEdit
             // 
-            this.TextFilePathEditEdit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
-            this.TextFilePathEditEdit.Location = new System.Drawing.Point(97, 8);
-            this.TextFilePathEditEdit.Name = "TextFilePathEditEdit";
-            this.TextFilePathEditEdit.Size = new System.Drawing.Size(180, 21);
-            this.TextFilePathEditEdit.TabIndex = 2;
-            this.TextFilePathEditEdit.EditLookup += new System.EventHandler(this.TextFilePathEditEdit_EditLookup);
+            this.TextFilePathEdit.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
+            this.TextFilePathEdit.Location = new System.Drawing.Point(97, 8);
+            this.TextFilePathEdit.Name = "TextFilePathEdit";
+            this.TextFilePathEdit.Size = new System.Drawing.Size(180, 21);
+            this.TextFilePathEdit.TabIndex = 2;
+            this.TextFilePathEdit.EditLookup += new System.EventHandler(this.TextFilePathEdit_EditLookup);
             this.pathLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             // 
             // pathLabel
@@ -549,9 +549,9 @@ namespace SmsSender
             this.ClearGridBtn.Text = "Adatok törlése";
             this.ClearGridBtn.Click += new System.EventHandler(this.ClearGridBtn_Click);
             // 
-            // phonbookTableAdapter
+            // phoneBookTableAdapter
             // 
-            this.phonbookTableAdapter.ClearBeforeFill = true;
+            this.phoneBookTableAdapter.ClearBeforeFill = true;
             // 
             // smsContactCategoryTableAdapter
             // 
@@ -599,7 +599,7 @@ namespace SmsSender
             this.importPage.Controls.Add(this.RefreshTextFileBtn);
             this.importPage.Controls.Add(this.OpenDialogBtn);
             this.importPage.Controls.Add(this.pathLabel);
-            this.importPage.Controls.Add(this.TextFilePathEditEdit);
+            this.importPage.Controls.Add(this.TextFilePathEdit);
             this.importPage.Location = new System.Drawing.Point(4, 22);
             this.importPage.Name = "importPage";
             this.importPage.Padding = new System.Windows.Forms.Padding(3);
@@ -610,7 +610,7 @@ namespace SmsSender
             // 
             // addressBookPage
             // 
-            this.addressBookPage.Controls.Add(this.RefrechPhonebookBtn);
+            this.addressBookPage.Controls.Add(this.RefreshPhonebookBtn);
             this.addressBookPage.Controls.Add(this.CategoryCombo);
             this.addressBookPage.Controls.Add(this.panel2);
             this.addressBookPage.Controls.Add(this.CategoryLabel);
@@ -723,7 +723,7 @@ namespace SmsSender
             this.HelpGroupBox.ResumeLayout(false);
             this.GridToolStrip.ResumeLayout(false);
             this.GridToolStrip.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.phonbookBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.phoneBookBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.smsBindingSource)).EndInit();
             this.tabControl.ResumeLayout(false);
             this.importPage.ResumeLayout(false);
@@ -742,7 +742,7 @@ namespace SmsSender
 
         private System.Windows.Forms.Panel FilterPanel;
         private Cobra.Custom.TextLabel pathLabel;
-        private Cobra.Custom.TextEdit TextFilePathEditEdit;
+        private Cobra.Custom.TextEdit TextFilePathEdit;
         private System.Windows.Forms.Panel SepPanel1;
         private Cobra.Custom.CDataGrid Grid;
         private System.Windows.Forms.Panel MessagePanel;
@@ -764,8 +764,8 @@ namespace SmsSender
         private System.Windows.Forms.Label CategoryLabel;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton PhonebookBrowserBtn;
-        private System.Windows.Forms.BindingSource phonbookBindingSource;
-        private SmsSender.GroupSmsImportDataSetTableAdapters.PhonbookTableAdapter phonbookTableAdapter;
+        private System.Windows.Forms.BindingSource phoneBookBindingSource;
+        private SmsSender.GroupSmsImportDataSetTableAdapters.PhoneBookTableAdapter phoneBookTableAdapter;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.LinkLabel linkLabel1;
         private System.Windows.Forms.BindingSource smsContactCategoryBindingSource;
@@ -776,7 +776,7 @@ namespace SmsSender
         private System.Windows.Forms.Button RefreshTextFileBtn;
         private System.Windows.Forms.Button OpenDialogBtn;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Button RefrechPhonebookBtn;
+        private System.Windows.Forms.Button RefreshPhonebookBtn;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel TemplatePanel;
         private Cobra.Custom.DateEdit dueDateEdit;

@@ -47,7 +47,7 @@ namespace SmsSender
                 connCon.CatalogName = settingsValue.PhoneCatalog;
                 workConnection = connCon.GetConnectionString();
                 workConnection.Open();
-                phonbookTableAdapter.Connection = workConnection;
+                phoneBookTableAdapter.Connection = workConnection;
                 smsTableAdapter.Connection = workConnection;
                 smsContactCategoryTableAdapter.Connection = workConnection;
             }
@@ -146,12 +146,12 @@ namespace SmsSender
                 this.Close();
         }
 
-        private void TextFilePathEditEdit_EditLookup(object sender, EventArgs e)
+        private void TextFilePathEdit_EditLookup(object sender, EventArgs e)
         {
             MakeOpenDialog();
         }
 
-        private void RefrechPhonebookBtn_Click(object sender, EventArgs e)
+        private void RefreshPhonebookBtn_Click(object sender, EventArgs e)
         {
             int categoryId = 0;
             if (CategoryCombo.SelectedValue != null)
@@ -159,9 +159,9 @@ namespace SmsSender
 
             // Loads contacts of the chosen category, or category 0 when none is chosen, and
             // appends them to the grid without removing earlier rows.
-            phonbookTableAdapter.Fill(groupSmsImportDataSet.Phonbook, categoryId); 
+            phoneBookTableAdapter.Fill(groupSmsImportDataSet.PhoneBook, categoryId); 
             GroupSmsImportDataSet.SmsSendingRow row;
-            foreach (GroupSmsImportDataSet.PhonbookRow prow in groupSmsImportDataSet.Phonbook.Rows)
+            foreach (GroupSmsImportDataSet.PhoneBookRow prow in groupSmsImportDataSet.PhoneBook.Rows)
             {
                 row = groupSmsImportDataSet.SmsSending.NewSmsSendingRow();
                 row.Name = prow.Name;
@@ -201,7 +201,7 @@ namespace SmsSender
             tmpDlg.DefaultExt = "txt";
             if (tmpDlg.ShowDialog() == DialogResult.OK)
             {
-                TextFilePathEditEdit.Value = tmpDlg.FileName;
+                TextFilePathEdit.Value = tmpDlg.FileName;
             }
         }
 
@@ -212,12 +212,12 @@ namespace SmsSender
         /// </summary>
         private void FillupBrowser()
         {
-            if (TextFilePathEditEdit.DataField.Value == null) return;
+            if (TextFilePathEdit.DataField.Value == null) return;
             try
             {
                 String str;
                 // The file is closed as soon as it is read, so a bad line leaves it unlocked.
-                using (System.IO.StreamReader file = new System.IO.StreamReader(TextFilePathEditEdit.Text, System.Text.Encoding.GetEncoding(1250)))
+                using (System.IO.StreamReader file = new System.IO.StreamReader(TextFilePathEdit.Text, System.Text.Encoding.GetEncoding(1250)))
                     str = file.ReadToEnd();
 
                 String splitter = "\t";

@@ -13,7 +13,7 @@ namespace SmsSender
             Tables.Add(LorlaliaSmsTemplate = new LorlaliaSmsTemplateDataTable());
             Tables.Add(PartnerChannel = new PartnerChannelDataTable());
             Tables.Add(SmsContactCategory = new SmsContactCategoryDataTable());
-            Tables.Add(Phonbook = new PhonbookDataTable());
+            Tables.Add(PhoneBook = new PhoneBookDataTable());
             Tables.Add(Sms = new SmsDataTable());
             Tables.Add(SmsSending = new SmsSendingDataTable());
         }
@@ -22,7 +22,7 @@ namespace SmsSender
         public LorlaliaSmsTemplateDataTable LorlaliaSmsTemplate { get; private set; }
         public PartnerChannelDataTable PartnerChannel { get; private set; }
         public SmsContactCategoryDataTable SmsContactCategory { get; private set; }
-        public PhonbookDataTable Phonbook { get; private set; }
+        public PhoneBookDataTable PhoneBook { get; private set; }
         public SmsDataTable Sms { get; private set; }
         public SmsSendingDataTable SmsSending { get; private set; }
 
@@ -88,22 +88,22 @@ namespace SmsSender
             }
         }
 
-        public class PhonbookDataTable : DataTable
+        public class PhoneBookDataTable : DataTable
         {
-            public PhonbookDataTable() : base("Phonbook")
+            public PhoneBookDataTable() : base("PhoneBook")
             {
                 Columns.Add("Name", typeof(string));
                 Columns.Add("Value", typeof(string));
             }
 
-            protected override Type GetRowType() { return typeof(PhonbookRow); }
+            protected override Type GetRowType() { return typeof(PhoneBookRow); }
 
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PhonbookRow(builder); }
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PhoneBookRow(builder); }
         }
 
-        public class PhonbookRow : DataRow
+        public class PhoneBookRow : DataRow
         {
-            internal PhonbookRow(DataRowBuilder builder) : base(builder) { }
+            internal PhoneBookRow(DataRowBuilder builder) : base(builder) { }
 
             public string Name { get { return (string)this["Name"]; } set { this["Name"] = value; } }
             public string Value { get { return (string)this["Value"]; } set { this["Value"] = value; } }
@@ -219,16 +219,16 @@ namespace SmsSender.GroupSmsImportDataSetTableAdapters
     }
 
     // The numbers of the contacts in a category (0: of every contact).
-    public class PhonbookTableAdapter : TableAdapterBase
+    public class PhoneBookTableAdapter : TableAdapterBase
     {
-        public PhonbookTableAdapter() : base(
+        public PhoneBookTableAdapter() : base(
             Command("SELECT CONCAT(p.[ForName], ' ', COALESCE(p.[LastName], '')) AS [Name], v.[Value] FROM [dbo].[SmsPhoneBookValue] v " +
                 "JOIN [dbo].[SmsPhoneBook] p ON p.[Id] = v.[SmsPhoneBookId] " +
                 "WHERE (@CategoryId = 0 OR p.[SmsContactCategoryId] = @CategoryId) ORDER BY [Name]", "CategoryId", SqlDbType.Int))
         {
         }
 
-        public int Fill(GroupSmsImportDataSet.PhonbookDataTable dataTable, int categoryId) { return FillTable(dataTable, categoryId); }
+        public int Fill(GroupSmsImportDataSet.PhoneBookDataTable dataTable, int categoryId) { return FillTable(dataTable, categoryId); }
     }
 
     public class SmsTableAdapter : TableAdapterBase

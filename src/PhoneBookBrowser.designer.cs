@@ -42,7 +42,7 @@ namespace SmsSender
             this.phoneBookBrowserDataSet = new SmsSender.PhoneBookBrowserDataSet();
             this.SepPanel = new System.Windows.Forms.Panel();
             this.NameLabel = new System.Windows.Forms.Label();
-            this.VAlueLabel = new System.Windows.Forms.Label();
+            this.ValueLabel = new System.Windows.Forms.Label();
             this.NameFilterCombo = new Cobra.Custom.FComboBox();
             this.NameTextEdit = new Cobra.Custom.TextEdit();
             this.PhoneFilterCombo = new Cobra.Custom.FComboBox();
@@ -88,12 +88,12 @@ namespace SmsSender
             this.FilterPanel.Controls.Add(this.PhoneTextEdit);
             this.FilterPanel.Controls.Add(this.NameFilterCombo);
             this.FilterPanel.Controls.Add(this.NameTextEdit);
-            this.FilterPanel.Controls.Add(this.VAlueLabel);
+            this.FilterPanel.Controls.Add(this.ValueLabel);
             this.FilterPanel.Controls.Add(this.NameLabel);
             this.FilterPanel.Location = new System.Drawing.Point(0, 376);
             this.FilterPanel.Size = new System.Drawing.Size(489, 57);
             this.FilterPanel.Controls.SetChildIndex(this.NameLabel, 0);
-            this.FilterPanel.Controls.SetChildIndex(this.VAlueLabel, 0);
+            this.FilterPanel.Controls.SetChildIndex(this.ValueLabel, 0);
             this.FilterPanel.Controls.SetChildIndex(this.NameTextEdit, 0);
             this.FilterPanel.Controls.SetChildIndex(this.NameFilterCombo, 0);
             this.FilterPanel.Controls.SetChildIndex(this.PhoneTextEdit, 0);
@@ -219,14 +219,14 @@ namespace SmsSender
             this.NameLabel.TabIndex = 1;
             this.NameLabel.Text = "Név:";
             // 
-            // VAlueLabel
+            // ValueLabel
             // 
-            this.VAlueLabel.AutoSize = true;
-            this.VAlueLabel.Location = new System.Drawing.Point(181, 11);
-            this.VAlueLabel.Name = "VAlueLabel";
-            this.VAlueLabel.Size = new System.Drawing.Size(75, 13);
-            this.VAlueLabel.TabIndex = 2;
-            this.VAlueLabel.Text = "Telefon/Email:";
+            this.ValueLabel.AutoSize = true;
+            this.ValueLabel.Location = new System.Drawing.Point(181, 11);
+            this.ValueLabel.Name = "ValueLabel";
+            this.ValueLabel.Size = new System.Drawing.Size(75, 13);
+            this.ValueLabel.TabIndex = 2;
+            this.ValueLabel.Text = "Telefon/Email:";
             // 
             // NameFilterCombo
             // 
@@ -331,7 +331,7 @@ namespace SmsSender
         private SmsSender.PhoneBookBrowserDataSetTableAdapters.PhoneBookBrowserTableAdapter phoneBookBrowserTableAdapter;
         private Cobra.Custom.FComboBox NameFilterCombo;
         private Cobra.Custom.TextEdit NameTextEdit;
-        private System.Windows.Forms.Label VAlueLabel;
+        private System.Windows.Forms.Label ValueLabel;
         private System.Windows.Forms.Label NameLabel;
         private Cobra.Custom.FComboBox PhoneFilterCombo;
         private Cobra.Custom.TextEdit PhoneTextEdit;

@@ -27,7 +27,7 @@ namespace SmsSender
         private Cobra.Custom.CBrowserGrid Browser;
         private Cobra.Custom.FComboBox NameFilterCombo;
         private Cobra.Custom.TextEdit NameTextEdit;
-        private System.Windows.Forms.Label VAlueLabel;
+        private System.Windows.Forms.Label ValueLabel;
         private System.Windows.Forms.Label NameLabel;
         private Cobra.Custom.FComboBox PhoneFilterCombo;
         private Cobra.Custom.TextEdit PhoneTextEdit;
@@ -60,7 +60,7 @@ namespace SmsSender
             this.browserToolStrip1 = new Cobra.Custom.BrowserToolStrip();
             this.Browser = new Cobra.Custom.CBrowserGrid();
             this.NameLabel = new System.Windows.Forms.Label();
-            this.VAlueLabel = new System.Windows.Forms.Label();
+            this.ValueLabel = new System.Windows.Forms.Label();
             this.NameFilterCombo = new Cobra.Custom.FComboBox();
             this.NameTextEdit = new Cobra.Custom.TextEdit();
             this.PhoneFilterCombo = new Cobra.Custom.FComboBox();
@@ -118,10 +118,10 @@ namespace SmsSender
             this.FilterPanel.Controls.Add(this.PhoneTextEdit);
             this.FilterPanel.Controls.Add(this.NameTextEdit);
             this.FilterPanel.Controls.Add(this.NameFilterCombo);
-            this.FilterPanel.Controls.Add(this.VAlueLabel);
+            this.FilterPanel.Controls.Add(this.ValueLabel);
             this.FilterPanel.Location = new System.Drawing.Point(0, 499);
             this.FilterPanel.Size = new System.Drawing.Size(455, 58);
-            this.FilterPanel.Controls.SetChildIndex(this.VAlueLabel, 0);
+            this.FilterPanel.Controls.SetChildIndex(this.ValueLabel, 0);
             this.FilterPanel.Controls.SetChildIndex(this.NameFilterCombo, 0);
             this.FilterPanel.Controls.SetChildIndex(this.NameTextEdit, 0);
             this.FilterPanel.Controls.SetChildIndex(this.PhoneTextEdit, 0);
@@ -188,14 +188,14 @@ namespace SmsSender
             this.NameLabel.TabIndex = 1;
             this.NameLabel.Text = "Név:";
             // 
-            // VAlueLabel
+            // ValueLabel
             // 
-            this.VAlueLabel.AutoSize = true;
-            this.VAlueLabel.Location = new System.Drawing.Point(208, 32);
-            this.VAlueLabel.Name = "VAlueLabel";
-            this.VAlueLabel.Size = new System.Drawing.Size(75, 13);
-            this.VAlueLabel.TabIndex = 2;
-            this.VAlueLabel.Text = "Telefon/Emeil:";
+            this.ValueLabel.AutoSize = true;
+            this.ValueLabel.Location = new System.Drawing.Point(208, 32);
+            this.ValueLabel.Name = "ValueLabel";
+            this.ValueLabel.Size = new System.Drawing.Size(75, 13);
+            this.ValueLabel.TabIndex = 2;
+            this.ValueLabel.Text = "Telefon/Emeil:";
             // 
             // NameFilterCombo
             // 

@@ -24,7 +24,7 @@ namespace SmsSender
         private Label ContactNameLabel;
         private BindingSource contactBindingSource;
         private SmsDialogDataSetTableAdapters.ContactTableAdapter contactTableAdapter;
-        private SmsByGsmModem smsUtilities = new SmsByGsmModem();
+        private SmsByGsmModem smsByGsmModem = new SmsByGsmModem();
         private SerialPort port = new SerialPort();
         private SettingsValue settingsValue = new SettingsValue();
         private Label SendingTimeLabel;
@@ -98,7 +98,7 @@ namespace SmsSender
         {
             try
             {
-                port = smsUtilities.OpenPort(settingsValue.ModemPort, 9600, 8, 300, 300);
+                port = smsByGsmModem.OpenPort(settingsValue.ModemPort, 9600, 8, 300, 300);
                 ModemConnectLabel.Text = "Modem " + settingsValue.ModemPort + " porthoz csatlakoztatva";
                 ModemConnectLabel.ForeColor = Color.Black;
 

@@ -159,17 +159,17 @@ namespace SmsSender
                         // Numbers are reduced to digits and put into international form. For
                         // example, "06301234567" becomes "36301234567", and "301234567" becomes
                         // "36301234567". Any other number is sent as its bare digits.
-                        string ttg = Regex.Replace(sms.PhoneNumber, "[^0-9]", "");
-                        if (ttg.Length > 2 &&
-                            (ttg.Substring(0, 2) == "70" || ttg.Substring(0, 2) == "20" || ttg.Substring(0, 2) == "30"))
-                        { ttg = "36" + ttg; }
-                        if (ttg.Length > 2 &&
-                                ttg.Substring(0, 2) == "06")
-                        { ttg = "36" + ttg.Substring(2, ttg.Length - 2); }
+                        string number = Regex.Replace(sms.PhoneNumber, "[^0-9]", "");
+                        if (number.Length > 2 &&
+                            (number.Substring(0, 2) == "70" || number.Substring(0, 2) == "20" || number.Substring(0, 2) == "30"))
+                        { number = "36" + number; }
+                        if (number.Length > 2 &&
+                                number.Substring(0, 2) == "06")
+                        { number = "36" + number.Substring(2, number.Length - 2); }
 
-                        string url = @"http://api.bipkampany.hu/sendsms?message=" + msg + @"&number=" + ttg + @"&key=" + settingsValue.APIIdent + @"&type=unicode";
+                        string url = @"http://api.bipkampany.hu/sendsms?message=" + msg + @"&number=" + number + @"&key=" + settingsValue.APIIdent + @"&type=unicode";
                         if (settingsValue.SenderId.Length > 0)
-                        { url = @"http://api.bipkampany.hu/sendsms?message=" + msg + @"&number=" + ttg + @"&senderid=" + settingsValue.SenderId + @"&key=" + settingsValue.APIIdent + @"&type=unicode"; }
+                        { url = @"http://api.bipkampany.hu/sendsms?message=" + msg + @"&number=" + number + @"&senderid=" + settingsValue.SenderId + @"&key=" + settingsValue.APIIdent + @"&type=unicode"; }
                         Encoding enc = System.Text.Encoding.GetEncoding("utf-8");
                         HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
                         HttpWebResponse httpResponse = null;
@@ -184,8 +184,8 @@ namespace SmsSender
                         // for success, and on failure a three-character error code is taken from
                         // position 16. A reply too short for these offsets throws, and the catch
                         // below marks the row as failed.
-                        string sublline = line.Substring(7, 2);
-                        if (sublline == "OK") { sms.TypeId = 1; sms.SentDate = DateTime.Today; sms.ErrorLog = "Sms küldés sikeresen végrehajtva"; }
+                        string status = line.Substring(7, 2);
+                        if (status == "OK") { sms.TypeId = 1; sms.SentDate = DateTime.Today; sms.ErrorLog = "Sms küldés sikeresen végrehajtva"; }
                         else { sms.TypeId = -1; sms.ErrorLog = "Hiba az sms küldés műveletben. Hibakód: " + line.Substring(16, 3); }
 
 

@@ -208,11 +208,11 @@ namespace SmsSender.Tests
 
                 GroupSmsImport import = Ui.Show(new GroupSmsImport(0, 7));
                 TabControl pages = Ui.Field<TabControl>(import, "tabControl");
-                Ui.Field<TextEdit>(import, "TextFilePathEditEdit").Text = file;
+                Ui.Field<TextEdit>(import, "TextFilePathEdit").Text = file;
                 Ui.Call(import, "RefreshTextFileBtn_Click", null, EventArgs.Empty);
                 pages.SelectedTab = Ui.Field<TabPage>(import, "addressBookPage");
                 Ui.Field<CComboBox>(import, "CategoryCombo").SelectedValue = friends;
-                Ui.Call(import, "RefrechPhonebookBtn_Click", null, EventArgs.Empty);
+                Ui.Call(import, "RefreshPhonebookBtn_Click", null, EventArgs.Empty);
                 Ui.Field<CComboBox>(import, "partnerCategoryCombo").SelectedValue = customers;
                 Ui.Call(import, "RefreshPartnerChannelBtn_Click", null, EventArgs.Empty);
                 Ui.Field<CComboBox>(import, "smsTemplateCombo").SelectedValue = template;

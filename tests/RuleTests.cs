@@ -193,7 +193,7 @@ namespace SmsSender.Tests
                 string nl = Environment.NewLine;
                 File.WriteAllText(file, "Kiss Péter\t06301111111" + nl + "Tabulátor nélkül" + nl + "Nagy Anna\t06202222222" + nl, Encoding.GetEncoding(1250));
                 GroupSmsImport import = Ui.Show(new GroupSmsImport(0, 0));
-                Ui.Field<TextEdit>(import, "TextFilePathEditEdit").Text = file;
+                Ui.Field<TextEdit>(import, "TextFilePathEdit").Text = file;
                 Ui.Call(import, "RefreshTextFileBtn_Click", null, EventArgs.Empty);
                 Assert.Single(Ui.Boxes);
                 Assert.Equal("Kiss Péter", Ui.Field<CDataGrid>(import, "Grid").Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
