@@ -702,7 +702,7 @@ namespace SmsSender
             this.MinimumSize = new System.Drawing.Size(255, 128);
             this.Name = "GroupSmsImport";
             this.Text = "Csoportos sms küldés";
-            this.Load += new System.EventHandler(this.CheckingAccountImport_Load);
+            this.Load += new System.EventHandler(this.GroupSmsImport_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.FunctionPanel.PerformLayout();
             this.DataPanel.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace SmsSender
             mChannelId = pChannelId;
         }
 
-        private void CheckingAccountImport_Load(object sender, EventArgs e)
+        private void GroupSmsImport_Load(object sender, EventArgs e)
         {
 
         }

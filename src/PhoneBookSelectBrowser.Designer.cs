@@ -351,7 +351,7 @@ namespace SmsSender
             this.Name = "PhoneBookSelectBrowser";
             this.ShowSettingsBtn = false;
             this.Text = "Telefonszám keresés";
-            this.Load += new System.EventHandler(this.PhoneBookBrowser_Load);
+            this.Load += new System.EventHandler(this.PhoneBookSelectBrowser_Load);
             this.FunctionPanel.ResumeLayout(false);
             this.DataPanel.ResumeLayout(false);
             this.ButtonsPanel.ResumeLayout(false);

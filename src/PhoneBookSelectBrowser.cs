@@ -79,7 +79,7 @@ namespace SmsSender
             mProductId = pProductId;
         }
 
-        private void PhoneBookBrowser_Load(object sender, System.EventArgs e)
+        private void PhoneBookSelectBrowser_Load(object sender, System.EventArgs e)
         {
             // A positive product id reads from the product's own database through the base
             // connection. Otherwise the phone book server and catalog come from the system
@@ -108,12 +108,12 @@ namespace SmsSender
 
         private void Refill()
         {
-            String Name = SqlFilter.BuildFilter(NameFilterCombo.FilterType, NameTextEdit.Text);
-            String Value = SqlFilter.BuildFilter(PhoneFilterCombo.FilterType, PhoneTextEdit.Text);
+            String nameStr = SqlFilter.BuildFilter(NameFilterCombo.FilterType, NameTextEdit.Text);
+            String valueStr = SqlFilter.BuildFilter(PhoneFilterCombo.FilterType, PhoneTextEdit.Text);
             // Both tables get the same name and value filters. The value grid is bound through the
             // contact relation, so it lists only the values of the selected contact row.
-            smsPhoneBookTableAdapter.Fill(this.phoneBookSelectBrowserDataSet.SmsPhoneBook, Name, Value);
-            smsPhoneBookValueTableAdapter.Fill(this.phoneBookSelectBrowserDataSet.SmsPhoneBookValue, Name, Value);
+            smsPhoneBookTableAdapter.Fill(this.phoneBookSelectBrowserDataSet.SmsPhoneBook, nameStr, valueStr);
+            smsPhoneBookValueTableAdapter.Fill(this.phoneBookSelectBrowserDataSet.SmsPhoneBookValue, nameStr, valueStr);
         }
 
         private void Browser_RecRefreshCommand(object sender, System.EventArgs e)
