@@ -276,8 +276,7 @@ namespace SmsSender
         {
             if (smsTemplateCombo.SelectedValue != null)
             {
-                GroupSmsImportDataSet.LorlaliaSmsTemplateRow template = null;
-                template = groupSmsImportDataSet.LorlaliaSmsTemplate.FindById((int)smsTemplateCombo.SelectedValue);
+                GroupSmsImportDataSet.LorlaliaSmsTemplateRow template = groupSmsImportDataSet.LorlaliaSmsTemplate.FindById((int)smsTemplateCombo.SelectedValue);
                 if (template != null)
                     MessageTextBox.Text = template.Body;
             }

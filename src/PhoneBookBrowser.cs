@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.SqlTypes;
 using System.Windows.Forms;
 using Cobra.Base;
 using Cobra.Util;
@@ -167,8 +166,6 @@ namespace SmsSender
                     {
                         using (SqlCommand command = new SqlCommand())
                         {
-                            SqlBinary timestamp = SqlBinary.Null;
-
                             command.Connection = workConnection;
                             command.Transaction = transaction;
                             command.Parameters.Clear();

@@ -6,7 +6,6 @@ using System.Net.Mail;
 using Cobra.Util;
 
 using Cobra.General;
-using Cobra.Custom;
 using Cobra.Exceptions;
 
 namespace SmsSender

@@ -172,9 +172,7 @@ namespace SmsSender
                         { url = @"http://api.bipkampany.hu/sendsms?message=" + msg + @"&number=" + number + @"&senderid=" + settingsValue.SenderId + @"&key=" + settingsValue.APIIdent + @"&type=unicode"; }
                         Encoding enc = System.Text.Encoding.GetEncoding("utf-8");
                         HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);
-                        HttpWebResponse httpResponse = null;
-
-                        httpResponse = (HttpWebResponse)request.GetResponse();
+                        HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
 
                         System.IO.Stream responseStream = httpResponse.GetResponseStream();
                         System.IO.StreamReader readStream = new System.IO.StreamReader(responseStream, enc, true);
